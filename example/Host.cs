@@ -25,7 +25,7 @@ public class Host
 
     public string Scene { get; private set; }
 
-    public MonoBehaviour Manager { get; private set; }
+    private MonoBehaviour Manager { get; set; }
 
     public void Load(string scene)
     {
