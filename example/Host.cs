@@ -48,7 +48,7 @@ public class Host
     }
 
     // Presses a button whose OnClick calls the handler, then runs one frame; false when the scene
-    // has no such handler.
+    // has no such handler. A hidden button takes no press, as in the engine.
     public bool Press(string handler)
     {
         var method = Manager.GetType().GetMethod(handler,
@@ -57,7 +57,10 @@ public class Host
         {
             return false;
         }
-        method.Invoke(Manager, null);
+        if (ButtonShown(handler))
+        {
+            method.Invoke(Manager, null);
+        }
         Call("Update");
         var next = SceneManager.TakeRequestedScene();
         if (next != null)
@@ -85,6 +88,14 @@ public class Host
             lines.Add("PanelWalls x: " + walls.transform.localPosition.x);
         }
         return lines;
+    }
+
+    // The button of a handler PushButtonX is the object named buttonX or X, where there is one.
+    private bool ButtonShown(string handler)
+    {
+        var name = handler.Replace("PushButton", "");
+        var button = objects.FirstOrDefault(o => o.name == "button" + name || o.name == name);
+        return button == null || button.activeSelf;
     }
 
     // An object named XText is shown only while X is active too.

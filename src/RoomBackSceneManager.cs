@@ -231,6 +231,8 @@ public class RoomBackSceneManager : MonoBehaviour
     public void PushButtonYes()
     {
         DisplayMessage("家のゴミ箱へ捨てた。");
+        Yes.SetActive(false);
+        No.SetActive(false);
         MessageNo++;
     }
 
@@ -238,6 +240,8 @@ public class RoomBackSceneManager : MonoBehaviour
     public void PushButtonNo()
     {
         DisplayMessage("スーパーのリサイクルボックスへ持っていこう。");
+        Yes.SetActive(false);
+        No.SetActive(false);
         MessageNo++;
         // Choosing the store recycling box is the scoring answer.
         RoomSceneManager.MissionCo++;

@@ -64,7 +64,7 @@ public class JobTests
         Play.Reset();
         var host = Play.Scene("BackRoomScene", Play.Cook);
         Assert.Contains("家のゴミ箱に捨てる？", Play.Shows(host));
-        Play.Press(host, "No " + Play.Sleep);
+        Play.Press(host, "No Message No " + Play.Sleep);
         Assert.Contains("ぐっすり眠った。", Play.Shows(host));
         Play.Press(host, "Message");
         Assert.Equal("ClearScene", host.Scene);
