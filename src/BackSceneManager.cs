@@ -109,7 +109,7 @@ public class BackSceneManager : MonoBehaviour
     //飲み物ボタンを押した際の動作
     public void PushButtonDrink()
     {
-        panelNo = 1;    //①押したら（パネルを移動）
+        panelNo = PANEL_DRINK;    //①押したら（パネルを移動）
         DisplayWall();
         DisplayMessage("どちらの自販機で購入しようかな？"); //②押したら（次のメッセージ）
         MessageNo++;

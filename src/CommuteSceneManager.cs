@@ -49,7 +49,7 @@ public class CommuteSceneManager : MonoBehaviour
     void Update()
     {
         // Polled every frame: the commute caption shows only while the outdoor panel is in view.
-        if (panelNo == 0)
+        if (panelNo == PANEL_OUTDOOR)
         {
             TextCommute.SetActive(true);
         }

@@ -77,7 +77,7 @@ public class RoomSceneManager : MonoBehaviour
         // Prints the new panel number to the Unity console.
         Debug.Log(panelNo);
         DisplayWall();
-        if(panelNo == 1){
+        if(panelNo == PANEL_BATHROOM){
             buttonRight.SetActive(false);
             buttonLeft.SetActive(true);
         }
@@ -209,7 +209,7 @@ public class RoomSceneManager : MonoBehaviour
     //蛇口トリガー下を押した際の動作
     public void PushButtonWaterTrigger_2()
     {
-        panelNo = 2;
+        panelNo = PANEL_WATER;
         DisplayWall();
         WaterFlag = 0;
         buttonBack.SetActive(true);
@@ -220,7 +220,7 @@ public class RoomSceneManager : MonoBehaviour
     {
         if (WashFlag == 1)
         {
-            panelNo = 1;
+            panelNo = PANEL_BATHROOM;
             DisplayWall();
             buttonBack.SetActive(false);
             buttonLeft.SetActive(true);
